@@ -42,9 +42,9 @@ namespace ConsoleApplication3
             }
             catch (Exception e)
             {
-                // Only the message is shown and the program then exits normally, so a failed read
-                // or write gives no non-zero exit code.
+                // The message is shown and the exit code 1 tells that the read or write failed.
                 System.Console.WriteLine(e.Message);
+                System.Environment.ExitCode = 1;
             }
         }
     }

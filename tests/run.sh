@@ -15,9 +15,9 @@ check "prints each country with its telephone code, the one without none" \
 check "writes every country" \
     '[ $(grep -c "<Country " "$t/run/CountriesWithTelephoneCodes.xml") = 4 ] && grep -q "Code=\"AQ\" Name=\"Antarctica\" TelephoneCode=\"\"" "$t/run/CountriesWithTelephoneCodes.xml"'
 
-out=$(cd "$t/missing" && dotnet "$t/bin/ConsoleApplication3.dll")
-check "without TelephoneCodes.xml: prints the message, writes nothing" \
-    '[[ "$out" == *TelephoneCodes.xml* ]] && [ ! -e "$t/missing/CountriesWithTelephoneCodes.xml" ]'
+out=$(cd "$t/missing" && dotnet "$t/bin/ConsoleApplication3.dll"); rc=$?
+check "without TelephoneCodes.xml: prints the message, exits 1, writes nothing" \
+    '[ $rc = 1 ] && [[ "$out" == *TelephoneCodes.xml* ]] && [ ! -e "$t/missing/CountriesWithTelephoneCodes.xml" ]'
 
 echo "$pass passed, $fail failed"
 [ "$fail" = 0 ]
